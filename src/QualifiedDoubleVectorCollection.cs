@@ -229,15 +229,14 @@ namespace Agilent.B1500.DataModels
 				//NaNでないarrayの要素がtempCollectionのなかに発見できたら
 				if(searchIndex >= 0)
 				{
-					//arrayの検索開始索引を接する可能性の高いtempCollectionの索引が
-					//存在しているarrayの検索索引で再び走査
+					//arrayのnullでない要素を、同じ位置のtempCollectionの要素と最後まで比較
 					int k = i;
-					for(; k < array.Length - i;k++)
+					for(; k < array.Length && k < tempCollection.Count; k++)
 					{
-						if(array[k] != null && !array[i+k].Equals(tempCollection[searchIndex + k]) || tempCollection.Count - 1 <= searchIndex + k)
+						if(array[k] != null && !array[k].Equals(tempCollection[k]))
 							break;
 					}
-					if(k == array.Length - 1)
+					if(k == array.Length)
 						return j;
 				}
 			}
