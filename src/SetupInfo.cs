@@ -32,8 +32,8 @@ namespace Agilent.B1500.DataModels
 		/// </returns>
 		public string ToTsv()
 		{
-			// When Var2Values is null or empty the second field is written empty; FromTsv then
-			// fails to parse it and resets everything.
+			// When Var2Values is null or empty the second field is written empty; FromTsv reads
+			// it back as an empty list.
 			string val2 = "";
 			if( Var2Values != null && 0 < Var2Values.Length ) {
 				for(int i=0; i<Var2Values.Length; ++i)
@@ -62,7 +62,7 @@ namespace Agilent.B1500.DataModels
 				string[] items = tsv.Split(new char[]{'\t'});
 				if( 0 < items.Length )
 				{
-					string[] val2Values = items[1].Split(new char[]{','});
+					string[] val2Values = items[1].Split(new char[]{','}, StringSplitOptions.RemoveEmptyEntries);
 					Var2Name = items[0];
 					Var2Start = double.Parse(items[2]);
 					Var2StepWidth = double.Parse(items[3]);
