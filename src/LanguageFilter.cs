@@ -74,12 +74,12 @@ namespace Agilent.B1500.DataModels
 			// in the text are not recognised.
 			if (text.Trim().StartsWith(StartMark))
 			{
-				// The text is trimmed for this test but not for the Substring below, so leading
-				// whitespace would move the cut point.
+				// The trimmed text is both tested and cut, so leading whitespace does not move the
+				// cut point.
 				if (text.Trim().StartsWith(startMarkCurrent))
 				{
 					// 現在の言語のブロックの場合は、その中身を取り出す
-					string rest = text.Substring(startMarkCurrent.Length);
+					string rest = text.Trim().Substring(startMarkCurrent.Length);
 					int index = rest.IndexOf(EndMark);
 					// A block with no end mark is returned whole, markup included.
 					if (index < 0)
