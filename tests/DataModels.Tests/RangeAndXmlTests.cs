@@ -40,6 +40,7 @@ namespace DataModels.Tests
 			Assert.Equal(value, valueBack);
 			Assert.Equal("3.14", valueBack.ToString());
 			Assert.IsType<InvalidValidityQualifier>(valueBack.Validity);
+			Assert.Equal("clip", valueBack.Validity.Description);
 
 			QualifiedDoubleRange range = new QualifiedDoubleRange(new QualifiedDouble(1), new QualifiedDouble(5));
 			DatumDescriptor datum = new DatumDescriptor("Id", "drain current", PhysicalUnit.Current, range);
