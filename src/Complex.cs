@@ -49,11 +49,9 @@ namespace Agilent.B1500.DataModels
 		/// </returns>
 		public override bool Equals(object obj)
 		{
-			if (obj == null)
+			if (!(obj is Complex))
 				return false;
 
-			// Unboxing throws InvalidCastException when obj is not a Complex, instead of returning
-			// false.
 			Complex p = (Complex)obj;
 			// A boxed struct is never null, so this branch does not run.
 			if ((object)p == null)

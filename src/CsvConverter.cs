@@ -138,8 +138,8 @@ namespace Agilent.B1500.DataModels
 
 		private static string[] ParseRecord(string source)
 		{
-			// The input must end in a line feed; an empty string throws IndexOutOfRange here.
-			if(source[source.Length - 1] != '\n')
+			// The input must end in a line feed, so an empty string is refused too.
+			if(source.Length == 0 || source[source.Length - 1] != '\n')
 				throw new ArgumentException();
 
 			string[] clipped = source.Split('\n');

@@ -233,11 +233,14 @@ namespace Agilent.B1500.DataModels
 				throw new ArgumentOutOfRangeException();
 
 			// With no digit count, the value is printed with as many decimals as the 15 double
-			// digits leave above its exponent. For exp 2 that is 13 decimals.
+			// digits leave above its exponent, and no more than the resolution allows. For exp 2
+			// and resolution 0 that is 13 decimals.
 			if (significantDigits == int.MaxValue)
 			{
 				// 有効桁数が指定されていない場合
 				string str = string.Empty;
+				// 分解能が指定されている場合は、分解能の桁までで表示
+				int resolutionDigits = (resolution == 0.0) ? int.MaxValue : Math.Max(0, -(int)CalcExponent(resolution));
 
 				// A very negative exponent would need more than 99 decimals, so that case falls
 				// back to exactly 99 decimals.
@@ -245,7 +248,7 @@ namespace Agilent.B1500.DataModels
 				{
 					// doubleが持つ桁の内、指数部に応じた
 					// 残りの桁で小数点以下を表示
-					str = value.ToString("f" + (exp < MaxDigitsOfDouble ? MaxDigitsOfDouble - exp : 0),
+					str = value.ToString("f" + Math.Min(exp < MaxDigitsOfDouble ? MaxDigitsOfDouble - exp : 0, resolutionDigits),
 						CultureInfo.InvariantCulture);
 					// 最大限の精度で文字列にした後、最下位の値が0なら、削除する
 					str = RemoveUnwantedZero(str);
@@ -253,7 +256,7 @@ namespace Agilent.B1500.DataModels
 				else
 				{
 					// 値が非常に小さい場合は、小数点以下99桁で表示
-					str = value.ToString("f" + MaxForFixedPointString, CultureInfo.InvariantCulture);
+					str = value.ToString("f" + Math.Min(MaxForFixedPointString, resolutionDigits), CultureInfo.InvariantCulture);
 				}
 
 				// 小数点位置が見つからなかった場合は、strの文字数がそのまま桁数
@@ -314,10 +317,12 @@ namespace Agilent.B1500.DataModels
 			{
 				// 有効桁数が指定されていない場合
 				string str = string.Empty;
+				// 分解能が指定されている場合は、分解能の桁までで表示
+				int resolutionDigits = (resolution == 0.0) ? int.MaxValue : Math.Max(0, -(int)CalcExponent(resolution));
 
 				if (MaxDigitsOfDouble - exp <= MaxForFixedPointString)
 				{
-					str = value.ToString("f" + (exp < MaxDigitsOfDouble ? MaxDigitsOfDouble - exp : 0),
+					str = value.ToString("f" + Math.Min(exp < MaxDigitsOfDouble ? MaxDigitsOfDouble - exp : 0, resolutionDigits),
 						CultureInfo.InvariantCulture);
 					// 最下位の値が0なら、削除する
 					str = RemoveUnwantedZero(str);
@@ -325,7 +330,7 @@ namespace Agilent.B1500.DataModels
 				else
 				{
 					// 値が非常に小さい場合は、小数点以下99桁で表示
-					str = value.ToString("f" + MaxForFixedPointString, CultureInfo.InvariantCulture);
+					str = value.ToString("f" + Math.Min(MaxForFixedPointString, resolutionDigits), CultureInfo.InvariantCulture);
 				}
 
 				return str;
@@ -388,12 +393,14 @@ namespace Agilent.B1500.DataModels
 				return value.ToString(CultureInfo.InvariantCulture);
 	
 			// With no digit count, the value gets 14 decimals in the mantissa, which is 15
-			// significant digits, and trailing mantissa zeros are then cut.
+			// significant digits, or fewer when the resolution allows fewer, and trailing
+			// mantissa zeros are then cut.
 			if (significantDigits == int.MaxValue)
 			{
 				// 有効桁数が指定されていない場合は、
-				// 小数第14位までで指数表記の文字列に変換します。
-				string ss = value.ToString("E" + (MaxDigitsOfDouble - 1), CultureInfo.InvariantCulture);
+				// 小数第14位まで（分解能が指定されている場合は分解能の桁まで）で指数表記の文字列に変換します。
+				int resolutionDigits = (resolution == 0.0) ? int.MaxValue : Math.Max(0, (int)(CalcExponent(value) - CalcExponent(resolution)));
+				string ss = value.ToString("E" + Math.Min(MaxDigitsOfDouble - 1, resolutionDigits), CultureInfo.InvariantCulture);
 				// 指数の前の不要な0を取り除く
 				return RemoveZeroBeforeExponential(ss);
 			}

@@ -9,6 +9,7 @@ namespace Agilent.B1500.DataModels
 	/// This exception indicates that a name which already exists
 	/// was added in the DataModels namespace.
 	/// </summary>
+	[System.Serializable]
 	public class DuplicateNameException : NlsException
 	{
 		private string name;

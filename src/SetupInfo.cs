@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace Agilent.B1500.DataModels
 {
@@ -40,9 +41,9 @@ namespace Agilent.B1500.DataModels
 				{
 					if( 0 < i )
 						val2 += ",";
-					// Uses the current culture, and so does FromTsv; a comma decimal separator
-					// would clash with the list separator.
-					val2 += Var2Values[i].ToString();
+					// Uses the invariant culture, and so does FromTsv, so a comma decimal separator
+					// cannot clash with the list separator.
+					val2 += Var2Values[i].ToString(CultureInfo.InvariantCulture);
 				}
 			}
 			return string.Format("{0}\t{1}\t{2}\t{3}\t{4}",
@@ -70,7 +71,7 @@ namespace Agilent.B1500.DataModels
 					Var2Values = new double[val2Values.Length];
 					for(int i=0; i<val2Values.Length; ++i)
 					{
-						Var2Values[i] = double.Parse(val2Values[i]);
+						Var2Values[i] = double.Parse(val2Values[i], CultureInfo.InvariantCulture);
 					}
 				}
 			}

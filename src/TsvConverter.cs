@@ -170,7 +170,7 @@ namespace Agilent.B1500.DataModels {
 		private static string[] ParseRecord(string source) {
 
 			// does end with record separator?
-			if (source[source.Length - 1] != TsvConverter.lf) throw new ArgumentException();
+			if (source.Length == 0 || source[source.Length - 1] != TsvConverter.lf) throw new ArgumentException();
 
 			string[] records = source.Split(TsvConverter.lf);
 			StringCollection list = new StringCollection();

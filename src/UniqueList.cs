@@ -256,10 +256,10 @@ namespace Agilent.B1500.DataModels {
 		/// </summary>
 		/// <param name="x">a UniqueList which objects will be copied from</param>
 		public void SetItems(UniqueList<T> x) {
+			// x's items are read before clearing, so x == this keeps its items.
+			T[] items = x == null ? null : x.uniques.ToArray();
 			this.uniques.Clear();
-			// Clearing first means x == this leaves the list empty, because x's items are read
-			// after they are cleared.
-			UniqueList<T>.AddIfUnique(this.uniques, x == null ? null : x.uniques.ToArray());
+			UniqueList<T>.AddIfUnique(this.uniques, items);
 		}
 
 		#endregion

@@ -74,9 +74,8 @@ namespace Agilent.B1500.DataModels {
 				
 				// indexOfE > 0 means a leading "E" does not count as an exponent.
 				if (indexOfE > 0) {
-					// This exponent is parsed with the current culture, while the final parse uses
-					// the invariant culture.
-					exponent = int.Parse(text.Substring(indexOfE + 1));
+					// This exponent is parsed with the invariant culture, like the final parse.
+					exponent = int.Parse(text.Substring(indexOfE + 1), CultureInfo.InvariantCulture);
 					tmpText = text.Substring(0, indexOfE);
 				}
 

@@ -13,6 +13,8 @@ namespace DataModels.Tests
 			Assert.Equal(0.0123, DecimalConverter.Round(0.0123456, 3), 15);
 			Assert.Equal("1.23456789E+008", DecimalConverter.ConvertToString(123456789, 9));
 			Assert.Equal("1.23E+003", DecimalConverter.ConvertToScientificString(1234.5, 3));
+			Assert.Equal("1.23", DecimalConverter.ConvertToString(1.23456, 0.01));
+			Assert.Equal("1.2346E+003", DecimalConverter.ConvertToScientificString(1234.5678, 0.1));
 		}
 
 		[Fact]

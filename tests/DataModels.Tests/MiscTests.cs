@@ -47,6 +47,7 @@ namespace DataModels.Tests
 			Assert.True(new Complex(1, 2).Equals((object)new Complex(1, 2)));
 			Assert.False(new Complex(1, 2).Equals(new Complex(2, 2)));
 			Assert.False(new Complex(1, 2).Equals(null));
+			Assert.False(new Complex(1, 2).Equals("x"));
 		}
 	}
 }

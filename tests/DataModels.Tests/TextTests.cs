@@ -70,6 +70,16 @@ namespace DataModels.Tests
 			back.FromTsv(withoutValues.ToTsv());
 			Assert.Equal("Vg\t\t1\t0.5\t3", back.ToTsv());
 			Assert.Equal(3, back.Var2StepCount);
+
+			CultureInfo culture = CultureInfo.CurrentCulture;
+			try {
+				CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+				back.FromTsv(withValues.ToTsv());
+				Assert.Equal(new double[] { 1, 2.5 }, back.Var2Values);
+			}
+			finally {
+				CultureInfo.CurrentCulture = culture;
+			}
 		}
 
 		[Fact]
