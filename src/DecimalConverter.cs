@@ -59,9 +59,7 @@ namespace Agilent.B1500.DataModels
 		{
 			// Every call overwrites the Exponent property with the exponent of this value, or with
 			// 0 when the value is 0, infinite or NaN.
-			double x = Round(value, significantDigits, out exponent);
-
-			return x;
+			return Round(value, significantDigits, out exponent);
 		}
 
 
@@ -108,7 +106,7 @@ namespace Agilent.B1500.DataModels
 				return value;
 
 			//10のexp乗を求める
-			double ten = Math.Pow(10, (double)exp);
+			double ten = Math.Pow(10, exp);
 
 			//仮数部を求める
 			double mnt = Math.Abs(value) / ten;
@@ -514,19 +512,19 @@ namespace Agilent.B1500.DataModels
 		/// <returns>変換された文字列</returns>
 		private static string RemoveZeroBeforeExponential(string str)
 		{
-			// This is the separator index, despite the name. The loop can stop there because the
-			// "E" format always has a mantissa point whenever decimals were asked for.
-			int minus = GetIndexOfDecimalSeparator(str);
+			// The loop can stop at the separator because the "E" format always has a mantissa
+			// point whenever decimals were asked for.
+			int separatorIndex = GetIndexOfDecimalSeparator(str);
 			int iEsign = str.IndexOf("E");
 				
 			// 指数表記なので繰り返しは必ず収まる
-			for(int i = iEsign -1; i >= minus; i--)
+			for(int i = iEsign -1; i >= separatorIndex; i--)
 			{
 				if (str.Substring(i, 1) != "0")
 				{
 					// Trailing zeros in the mantissa are dropped and the exponent part is kept:
 					// "1.500000E+003" becomes "1.5E+003", and "1.000E+003" becomes "1E+003".
-					str = str.Substring(0, (i != minus) ? i + 1 : i) + str.Substring(iEsign);
+					str = str.Substring(0, (i != separatorIndex) ? i + 1 : i) + str.Substring(iEsign);
 					break;
 				}
 			}
