@@ -125,8 +125,8 @@ namespace Agilent.B1500.DataModels {
 
 			text = text.Trim();
 			if (text.Length > 0) {
-				UnitPrefix[] enumurations = UnitPrefix.GetEnumeration();
-				foreach (UnitPrefix prefix in enumurations) {
+				UnitPrefix[] enumerations = UnitPrefix.GetEnumeration();
+				foreach (UnitPrefix prefix in enumerations) {
 					// Only the last character is compared and the match is case-sensitive. A
 					// number ending in "E" or a digit returns None.
 					if (prefix.ToString() == text.Substring((text.Length - 1), 1)) {
@@ -146,9 +146,9 @@ namespace Agilent.B1500.DataModels {
 		/// ConvertToString converts a Double value to a String which contains UnitPrefix.
 		/// </summary>
 		/// <param name="qd">a QualifiedDouble value which to be converted</param>
-		/// <param name="engineeringFomat">flag to show it is converted to a string with engineering format</param>
+		/// <param name="engineeringFormat">flag to show it is converted to a string with engineering format</param>
 		/// <returns>converted string from the given qd value</returns>
-		private static string ConvertToString(IQualifiedDouble qd, bool engineeringFomat) {
+		private static string ConvertToString(IQualifiedDouble qd, bool engineeringFormat) {
 
 			// The space after the text keeps the layout the same as the prefixed form "value
 			// prefix".
@@ -166,7 +166,7 @@ namespace Agilent.B1500.DataModels {
 
 				value = DecimalConverter.ConvertToScientificString(qd.Value, qd.SignificantDigits, qd.Resolution) + " ";
 			}
-			else if (engineeringFomat) {
+			else if (engineeringFormat) {
 				value = DecimalConverter.ConvertToEngineeringString(
 					qd.Value / prefix.Value,
 					qd.SignificantDigits,
@@ -174,17 +174,17 @@ namespace Agilent.B1500.DataModels {
 					exponent) +  " " + prefix.ToString();
 			}
 			else {
-				bool isSmallDigit;
+				bool scientific;
 				value = DecimalConverter.ConvertToString(
 					qd.Value / prefix.Value,
 					qd.SignificantDigits,
 					qd.Resolution / prefix.Value,
 					exponent,
-					out isSmallDigit) + " " + prefix.ToString();
+					out scientific) + " " + prefix.ToString();
 
-				// When the decimal form reports isSmallDigit, the prefixed text is discarded and
+				// When the decimal form needs exponent form, the prefixed text is discarded and
 				// scientific notation is used instead.
-				if (isSmallDigit)
+				if (scientific)
 					value = DecimalConverter.ConvertToScientificString(qd.Value, qd.SignificantDigits, qd.Resolution) + " ";
 			}
 
