@@ -139,10 +139,10 @@ namespace Agilent.B1500.DataModels
 		private static string[] ParseRecord(string source)
 		{
 			// The input must end in a line feed, so an empty string is refused too.
-			if(source.Length == 0 || source[source.Length - 1] != '\n')
+			if(source.Length == 0 || source[source.Length - 1] != lf)
 				throw new ArgumentException();
 
-			string[] clipped = source.Split('\n');
+			string[] clipped = source.Split(lf);
 			StringCollection buffer = new StringCollection();
 			// The last piece after the final LF is dropped; for example "1,2\r\n3,4\r\n" gives two
 			// records.

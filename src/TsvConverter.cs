@@ -126,13 +126,13 @@ namespace Agilent.B1500.DataModels {
 			string[] records = ParseRecord(source);
 			// The first record sets the column count, and any later record with a different field
 			// count throws ArgumentException.
-			string[] firstFields = ((string)records[0]).Split(fieldSeparator);
+			string[] firstFields = records[0].Split(fieldSeparator);
 			// The result is transposed to columns: 3 lines of 2 fields give 2 arrays of 3 values.
 			double[][] dataPoints = CreateDoubleArray(records.Length, firstFields.Length);
 
 			for (int j = 0; j < records.Length; j++) {
 				
-				string record = ((string)records[j]).Replace(new string(TsvConverter.cr, 1), "");
+				string record = records[j].Replace(new string(TsvConverter.cr, 1), "");
 				string[] fields = record.Split(fieldSeparator);
 
 				if (fields.Length != firstFields.Length) throw new ArgumentException();
@@ -148,12 +148,12 @@ namespace Agilent.B1500.DataModels {
 		private static QualifiedDoubleVectorCollection ToVectorData(string source) {
 
 			string[] records = ParseRecord(source);
-			string[] firstFields = ((string)records[0]).Split(fieldSeparator);
+			string[] firstFields = records[0].Split(fieldSeparator);
 			QualifiedDouble[][] dataPoints = CreateQualifiedDoubleArray(records.Length, firstFields.Length);
 
 			for (int j = 0; j < records.Length; j++) {
 				
-				string record = ((string)records[j]).Replace(new string(TsvConverter.cr, 1), "");
+				string record = records[j].Replace(new string(TsvConverter.cr, 1), "");
 				string[] fields = record.Split(fieldSeparator);
 
 				if (fields.Length != firstFields.Length) throw new ArgumentException();
@@ -180,11 +180,11 @@ namespace Agilent.B1500.DataModels {
 				list.Add(records[i].Replace(new string(TsvConverter.cr, 1), ""));
 			}
 
-			string[] xxx = new string[list.Count];
+			string[] result = new string[list.Count];
 
-			list.CopyTo(xxx, 0);
+			list.CopyTo(result, 0);
 
-			return xxx;
+			return result;
 		}
 
 		private static double[][] CreateDoubleArray(int dim1Size, int dim2Size) {
