@@ -82,13 +82,13 @@ namespace Agilent.B1500.DataModels {
 		private string Unescape(string text) {
 			
 			text = text.Trim();
-			int indexA = text.IndexOf("\"");
-			int indexB = text.LastIndexOf("\"");
-			int indexC = text.IndexOf("=");
+			int firstQuoteIndex = text.IndexOf("\"");
+			int lastQuoteIndex = text.LastIndexOf("\"");
+			int equalSignIndex = text.IndexOf("=");
 
 			// Quotes are removed only when the text starts with a quote, "=" is the second
 			// character and the last quote ends the text, which matches the form Escape produces.
-			if (indexA == 0 && indexB == (text.Length - 1) && indexC == 1) {
+			if (firstQuoteIndex == 0 && lastQuoteIndex == (text.Length - 1) && equalSignIndex == 1) {
 				text = text.Remove(0, 1);
 				text = text.Remove((text.Length - 1), 1);
 			}
