@@ -105,7 +105,7 @@ namespace Agilent.B1500.DataModels
 			// methods without null checks.
 			this.name = (name == null)? string.Empty : name;
 			this.description = (description == null)? string.Empty : description;
-			this.tag =	(tag == null)? string.Empty : tag;;
+			this.tag =	(tag == null)? string.Empty : tag;
 		}
 
 		/// <summary>

@@ -57,7 +57,7 @@ namespace Agilent.B1500.DataModels
 		/// <returns>Array</returns>
 		public override object Clone()
 		{
-			return (DescriptorSet)(new DescriptorSet(this));
+			return new DescriptorSet(this);
 		}
 		//-------------------------------------------------------------------
 	}

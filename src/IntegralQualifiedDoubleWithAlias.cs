@@ -54,7 +54,7 @@ namespace Agilent.B1500.DataModels
 		/// 値とエイリアスで、新しいIntegral QualifiedValueWithAliasを初期化する。
 		/// </summary>
 		public IntegralQualifiedDoubleWithAlias(double value, string alias)
-			: base((double) value)
+			: base(value)
 		{
 			// The alias is trimmed, so an alias of only whitespace becomes empty and ToString
 			// falls back to the number.
