@@ -282,11 +282,8 @@ namespace Agilent.B1500.DataModels
 		/// <returns>このインスタンスの値からなるハッシュコード</returns>
 		public override int GetHashCode()
 		{
-			int minHashCode,maxHashCode;
-			minHashCode = min.GetHashCode();
-			maxHashCode = max.GetHashCode();
 			// XOR makes swapped bounds hash alike, and a range with min equal to max hashes to 0.
-			return (minHashCode ^ maxHashCode);
+			return min.GetHashCode() ^ max.GetHashCode();
 		}
 	}
 }
